@@ -45,9 +45,8 @@ public record struct Vector3(float x, float y, float z)
     public static Vector3 zero => new();
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
-    public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     // Zero for too short a vector, as in the engine.
-    public Vector3 normalized => magnitude > 1e-5f ? new(x / magnitude, y / magnitude, z / magnitude) : zero;
+    public Vector3 normalized => MathF.Sqrt(x * x + y * y + z * z) is var m && m > 1e-5f ? new(x / m, y / m, z / m) : zero;
 }
 
 public static class Random
