@@ -60,9 +60,9 @@ public class BallMoving : MonoBehaviour
         {
             //50% k enmu ta 50% k tmu
             if (Random.Range(0f, 1f) <= .5f)
-                return (Vector2)(player1.position - Vector3.zero).normalized;
+                return (player1.position - Vector3.zero).normalized;
             else
-                return (Vector2)(player2.position - Vector3.zero).normalized;
+                return (player2.position - Vector3.zero).normalized;
         }
         else
         {
